@@ -1,0 +1,47 @@
+namespace MELDAVEL.Properties
+{
+  using System.CodeDom.Compiler;
+  using System.ComponentModel;
+  using System.Diagnostics;
+  using System.Globalization;
+  using System.Resources;
+  using System.Runtime.CompilerServices;
+
+  [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0"), DebuggerNonUserCode]
+  internal class Resources
+  {
+    private static ResourceManager resourceMan;
+    private static CultureInfo resourceCulture;
+
+    internal Resources()
+    {
+    }
+
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    internal static CultureInfo Culture
+    {
+      get
+      {
+        return resourceCulture;
+      }
+      set
+      {
+        resourceCulture = value;
+      }
+    }
+
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    internal static ResourceManager ResourceManager
+    {
+      get
+      {
+        if (object.ReferenceEquals(resourceMan, null))
+        {
+          ResourceManager manager = new ResourceManager("MELDAVEL.Properties.Resources", typeof(Resources).Assembly);
+          resourceMan = manager;
+        }
+        return resourceMan;
+      }
+    }
+  }
+}
