@@ -7,7 +7,7 @@ namespace MELDAVEL
     /// to assessment mode (mode_table 1), qp_ fields are shared input and pq_ fields are per-name
     /// results.
     /// </summary>
-    class Base_param
+    partial class Base_param
     {
         /// <summary>
         /// 0 selects naming, 1 selects assessment of names the user already has; any other value
@@ -45,6 +45,7 @@ namespace MELDAVEL
         public int q_month;
         public int q_day;
         public int q_hour;
+        public bool q_isRunYue;
 
         public string q_firstPinYin;
         public string q_secondPinYin;
@@ -91,6 +92,7 @@ namespace MELDAVEL
         public int p_month;
         public int p_day;
         public int p_hour;
+        public bool p_isRunYue;
 
         public string p_xuYaoPingGuDeMing;
 
@@ -494,7 +496,7 @@ namespace MELDAVEL
                     case 0:
                         if (!param.q_notime)
                         {
-                            param.pq_baZi = new PingGu_BaZi(param.q_year, param.q_month, param.q_day, param.q_hour, param.q_isXingLi);
+                            param.pq_baZi = new PingGu_BaZi(param.q_year, param.q_month, param.q_day, param.q_hour, param.q_isXingLi, param.q_isRunYue);
                         }                        
                         break;
 
@@ -502,7 +504,7 @@ namespace MELDAVEL
 
                         if (!param.p_notime)
                         {
-                            param.pq_baZi = new PingGu_BaZi(param.p_year, param.p_month, param.p_day, param.p_hour, param.p_isXingLi);
+                            param.pq_baZi = new PingGu_BaZi(param.p_year, param.p_month, param.p_day, param.p_hour, param.p_isXingLi, param.p_isRunYue);
                         }                        
                         break;
                     #endregion

@@ -125,6 +125,7 @@ namespace MELDAVEL
                     Base_common.param.q_year = Convert.ToInt32(this.comboBox_q_year.Text);
                     Base_common.param.q_month = Convert.ToInt32(this.comboBox_q_month.Text);
                     Base_common.param.q_day = Convert.ToInt32(this.comboBox_q_day.Text);
+                    Base_common.param.q_isRunYue = this.checkBox1.Checked;
                     Base_common.param.q_firstZiUserInput = this.q_firstZiComboBox.Text;
                     if (Base_common.param.q_firstZiUserInput != null && Base_common.param.q_firstZiUserInput.Contains("如输入"))
                         Base_common.param.q_firstZiUserInput = null;
@@ -167,6 +168,7 @@ namespace MELDAVEL
                     Base_common.param.p_year = Convert.ToInt32(this.comboBox_p_year.Text);
                     Base_common.param.p_month = Convert.ToInt32(this.comboBox_p_month.Text);
                     Base_common.param.p_day = Convert.ToInt32(this.comboBox_p_day.Text);
+                    Base_common.param.p_isRunYue = this.checkBox2.Checked;
                     break;
             }
         }

@@ -265,7 +265,7 @@ namespace MELDAVEL
         /// Builds the whole chart. Each stage has its own try, so a failure is only traced and
         /// later stages still run. After a failure, the pillar or result fields can be left null.
         /// </summary>
-        public PingGu_BaZi(int i_nian, int i_yue, int i_day, int i_hour, bool i_isXingLi)
+        public PingGu_BaZi(int i_nian, int i_yue, int i_day, int i_hour, bool i_isXingLi, bool i_isRunYue)
         {
             m_year = i_nian;
             m_month = i_yue;
@@ -300,7 +300,14 @@ namespace MELDAVEL
                     m_chinese_month = cd.getMonthCN();
                     m_chinese_year = cd.getYearCN();
 
-                    dt = PCalendarDate.ToDateTime(m_year, m_month, m_day, 0, 0, 0, 0);
+                    // 有闰月的年份，闰月及其后的月份在历法里的序号要加一
+                    int leapMonth = PCalendarDate.GetLeapMonth(m_year);
+                    int monthOrdinal = m_month;
+                    if (leapMonth > 0 && (m_month >= leapMonth || (i_isRunYue && m_month == leapMonth - 1)))
+                    {
+                        monthOrdinal++;
+                    }
+                    dt = PCalendarDate.ToDateTime(m_year, monthOrdinal, m_day, 0, 0, 0, 0);
                     m_year = dt.Year;
                     m_month = dt.Month;
                     m_day = dt.Day;
@@ -313,7 +320,7 @@ namespace MELDAVEL
                 m_nianZhu = cc.getNianZhu(m_year, m_month, m_day, lichun);
                 m_yueZhu = cc.getYueZhu(m_year, m_month, m_day, m_nianZhu);
                 m_riZhu = cc.getRiZhu(m_year, m_month, m_day, m_hour);
-                m_shiZhu = cc.getShiZhu(m_hour, m_nianZhu);
+                m_shiZhu = cc.getShiZhu(m_hour, m_riZhu);
             }
             catch (System.Exception e)
             { Trace.e("PingGu_BaZi()-2错误：" + e.Message); }
@@ -1287,7 +1294,7 @@ namespace MELDAVEL
                         caoZuo = "克泄耗";
                     }
                 }
-                else if (riZhuQiangWang.Contains("弱") || riZhuQiangWang == "衰")
+                else if (riZhuQiangWang.Contains("弱") || (riZhuQiangWang.Contains("衰") && !riZhuQiangWang.Contains("极衰")))
                 {
                     //身弱扶抑
                     if (shiShenSta == SHISHEN_STA.SHISHEN_CAIDUO)//财多
@@ -2640,16 +2647,16 @@ namespace MELDAVEL
             PingGu_BaZi.RIZHU_SHIDI de_shi = PingGu_BaZi.RIZHU_SHIDI.NO_SSHIDI;
             string[][] nONG = new string[5][];
             //月令 “寅卯月为木当令”
-            nONG[0] = new string[] { "甲乙", "寅卯", "辰戍丑未申酉亥子" };
+            nONG[0] = new string[] { "甲乙", "寅卯", "辰戌丑未申酉亥子" };
 
             //月令“巳午月为火当令”
             nONG[1] = new string[] { "丙丁", "巳午", "寅卯申酉亥子" };
             //月令“辰戌丑未月为土当令”
             nONG[2] = new string[] { "戊己", "辰戌丑未", "寅卯巳午亥子" };
             //月令“申酉月为金当令”
-            nONG[3] = new string[] { "庚辛", "申酉", "寅卯巳午辰戍丑未" };
+            nONG[3] = new string[] { "庚辛", "申酉", "寅卯巳午辰戌丑未" };
             //月令“亥子月为水当令”
-            nONG[4] = new string[] { "壬癸", "亥子", "巳午辰戍丑未申酉" };
+            nONG[4] = new string[] { "壬癸", "亥子", "巳午辰戌丑未申酉" };
             // For the day stem's element, the middle entry lists the month branches where that
             // element is in season (得时), and the last entry lists those that count as out of
             // season. A month branch in neither list leaves NO_SSHIDI.

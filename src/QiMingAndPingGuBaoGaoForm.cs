@@ -193,9 +193,9 @@ namespace MELDAVEL
             {
                 if (changeBaZiXiYongShengComboBox.Text.Equals("八字平衡"))
                 {
-                    // Choosing "八字平衡" clears yongShen. The other items overwrite yongShenShuXing
-                    // instead.
-                    Base_common.param.pq_baZi.yongShen = "";
+                    // Choosing "八字平衡" clears yongShenShuXing, so no name is filtered or remarked on
+                    // by element. The other items overwrite it.
+                    Base_common.param.pq_baZi.yongShenShuXing = "";
                 }
                 else
                 {
