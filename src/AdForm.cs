@@ -1,6 +1,5 @@
 namespace MELDAVEL
 {
-    using MELDAVEL.Net;
     using MELDAVEL.Properties;
     using System;
     using System.ComponentModel;

@@ -1,5 +1,4 @@
 using System;
-using ValmeFen;
 using System.Runtime.InteropServices;
 
 namespace MELDAVEL

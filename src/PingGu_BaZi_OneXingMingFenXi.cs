@@ -1,6 +1,5 @@
 using System;
 
-using ValmeFen;
 using System.Windows.Forms;
 
 //第一代八字起名

@@ -1,6 +1,5 @@
 using System;
 
-using ValmeFen;
 using System.Xml;
 using System.Collections;
 using System.Windows.Forms;
