@@ -386,12 +386,13 @@ namespace MELDAVEL
         void m_dataGridView_SelectionChanged(object sender, EventArgs e)
         {
         	//得到当前行index 
-            int index = m_dataGridView.CurrentRow.Index;
+            int index = -1;
 			
             try
             {
-                // CurrentRow can be null when the grid is empty or the selection clears, and the
-                // read above sits outside the try.
+                // CurrentRow is null when the grid is empty or the selection clears (Mono raises
+                // this event as the empty grid is shown); the read then lands in the catch.
+                index = m_dataGridView.CurrentRow.Index;
                 if (index > m_dataGridView.RowCount || index < 0 || Base_common.param.pq_xingMingAttrArrList == null || Base_common.param.pq_xingMingAttrArrList.Count == 0)
                 {
                     return;
