@@ -31,5 +31,14 @@ namespace MELDAVEL.Tests
             PingGu_BaZi baZi = new PingGu_BaZi(y, m, d, 12, false, runYue);
             Assert.Equal(new[] { gy, gm, gd }, new[] { baZi.m_year, baZi.m_month, baZi.m_day });
         }
+
+        [Fact]
+        public void ReasoningEndsWithTheSeasonalAdvice()
+        {
+            TestData.Load();
+            PingGu_BaZi baZi = new PingGu_BaZi(2012, 10, 10, 10, true, false);
+            Assert.StartsWith("调候：甲木生戌月，", baZi.m_tuiming_diaohouyong);
+            Assert.EndsWith(baZi.m_tuiming_diaohouyong, baZi.guoChen);
+        }
     }
 }
