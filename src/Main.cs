@@ -952,8 +952,9 @@ namespace MELDAVEL
                     nRandom = Base_tool.random(0, param.q_xingMingGoodArrList.Count);
                     onlyMingNoXing = (string)param.q_xingMingGoodArrList[nRandom];
                     param.pq_xingMingCurrentAttr.ming = onlyMingNoXing;
-                    //没有准许的名将之从总名录中删走
+                    //取出的好名从有限名库中删走并计数，计满上限后改从整体名录中挑选
                     param.q_xingMingGoodArrList.RemoveAt(nRandom);
+                    param.q_xingMingGoodArrListCnt++;
                     Trace.i("Base_common.getOneXingMingAndPingGu_byRandom()-随机得到一个好名");
                 }
                 else
