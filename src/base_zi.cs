@@ -83,7 +83,7 @@ namespace MELDAVEL{
      foreach( DictionaryEntry de in m_ziAttrHtSyn ){
        char  ch                                      =   (char)de.Key;
        Base_Zi_OneZiAttr   oneZiAttr                 =   ( Base_Zi_OneZiAttr )de.Value;
-       if( oneZiAttr.m_pinYin.Equals( i_pinyin )){
+       if( i_pinyin.Equals( oneZiAttr.m_pinYin )){
          sRet                                        +=  ch;
        }   
      }
@@ -352,9 +352,9 @@ namespace MELDAVEL{
       }
 
       try{
-        Trace.i( "Base_Zi.GetZiAttrInYisiXml()-m_ziXmlPath=" + m_ziXmlPath );
+        Trace.i( "Base_Zi.GetZiAttrInYisiXml()-m_ziYiSiXmlPath=" + m_ziYiSiXmlPath );
         xmlDoc                        =       new XmlDocument();
-        xmlReader                     =       new XmlTextReader( m_ziXmlPath );
+        xmlReader                     =       new XmlTextReader( m_ziYiSiXmlPath );
         xmlReader.XmlResolver         =       null;
         xmlDoc.Load( xmlReader );
         // Looks up the element by the character as its name. The character is not checked, so one
@@ -367,7 +367,7 @@ namespace MELDAVEL{
           retAttr                    =     new    Base_Zi_OneZiAttr();          
           retAttr.m_fanTi            =       xmlEle.Name;
           retAttr.m_zhenPinYin       =       xmlEle.GetAttribute( "a" );         if( !Base_tool.isStrEmpty(   retAttr.m_zhenPinYin )  ){  retAttr.m_zhenPinYin       =       Base_Encrypt.Decrypt_base64( retAttr.m_zhenPinYin );    }
-          retAttr.m_kangXiBuShou     =       retAttr.m_jianTiBuShou      =      xmlEle.GetAttribute( "b" );         if( !Base_tool.isStrEmpty(   retAttr.m_kangXiBuShou   )  ){  retAttr.m_kangXiBuShou     =      Base_Encrypt.Decrypt_base64( retAttr.m_kangXiBuShou );   }
+          retAttr.m_kangXiBuShou     =       retAttr.m_jianTiBuShou      =      xmlEle.GetAttribute( "b" );         if( !Base_tool.isStrEmpty(   retAttr.m_kangXiBuShou   )  ){  retAttr.m_kangXiBuShou     =      retAttr.m_jianTiBuShou      =      Base_Encrypt.Decrypt_base64( retAttr.m_kangXiBuShou );   }
           retAttr.m_kangXiBiHua      =       retAttr.m_jianTiBiHua    =     Convert.ToInt32(  xmlEle.GetAttribute( "c" )     );
           retAttr.m_yisijieshi       =       xmlEle.GetAttribute( "d" );          if( !Base_tool.isStrEmpty(   retAttr.m_yisijieshi     )  ){  retAttr.m_yisijieshi       =      Base_Encrypt.Decrypt_base64( retAttr.m_yisijieshi ); }         
 
