@@ -352,7 +352,7 @@ namespace MELDAVEL
                         }
                         if (param.p_xingBie.Equals("女"))
                         {
-                            param.q_isNv = true;
+                            param.p_isNv = true;
                         }
                         param.qp_inputInfo += "性别：" + param.p_xingBie + "\r\n";//设定输入信息
 
