@@ -20,7 +20,7 @@ namespace MELDAVEL
             // This is a file-name prefix, not a folder. SaveTxtFormat appends the timestamp and
             // suffix to it. The 客户存储 folder must already exist or the FileStream constructor
             // throws.
-            m_savePath = currentDirectory + "\\客户存储\\nordenix_";
+            m_savePath = Path.Combine(currentDirectory, "客户存储", "nordenix_");
             Trace.i("Base_SaveAndOpen.initData()-return");
         }
         /// <summary>
@@ -183,7 +183,23 @@ namespace MELDAVEL
             // file is released before another program opens it.
             sw.Close();
             fs.Close();
-            Process.Start(fileName);
+            Open(fileName);
+        }
+        /// <summary>
+        /// 用桌面默认程序打开文件。Mono 在 Linux 上的 Process.Start(文件) 不会转给 xdg-open，
+        /// 所以在那里直接交给 xdg-open。
+        /// </summary>
+        public static void Open(string fileName)
+        {
+            Trace.i("Base_SaveAndOpen.Open()-entry.fileName=" + fileName);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + fileName + "\"");
+            }
+            else
+            {
+                Process.Start(fileName);
+            }
         }
     }
 }

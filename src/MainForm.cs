@@ -57,8 +57,8 @@ namespace MELDAVEL
 
         private void linkLabel_HowToUse_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string path = Base_common.m_currentDirectory + "\\本软件使用说明.doc";
-            System.Diagnostics.Process.Start(path);
+            string path = Path.Combine(Base_common.m_currentDirectory, "本软件使用说明.doc");
+            Base_SaveAndOpen.Open(path);
         }
 
         private void linkLabel_getLinGan_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
