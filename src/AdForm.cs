@@ -26,7 +26,7 @@ namespace MELDAVEL
         {
             this.InitializeComponent();
             this.temp = 0;
-            this.m_startUpPath = startUpPath + @"\sys\ad\";
+            this.m_startUpPath = Path.Combine(startUpPath, "sys", "ad") + Path.DirectorySeparatorChar;
             string fileName = this.m_startUpPath + "p1.jpg";
             string str2 = this.m_startUpPath + "p2.jpg";
             FileInfo info = new FileInfo(fileName);
