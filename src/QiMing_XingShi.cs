@@ -318,8 +318,8 @@ namespace MELDAVEL
             }
             try
             {
-                // For this block to end the check early, both characters must have a listed
-                // initial. It then returns flag, which is true at that point.
+                // The name is rejected only when both characters have a listed initial; flag
+                // marks a first-character match and is cleared after the two-character rules.
                 if (xsa.m_ShuangZi_NoShengMuArr != null && (xsa.m_ShuangZi_NoShengMuArr.Length > 0 && !xsa.m_ShuangZi_NoShengMuArr[0].Equals("") && i_mingNoXing.Length == 2))
                 {
                     flag = false;
@@ -338,8 +338,6 @@ namespace MELDAVEL
                             }
                         }
                     }
-                    // If only the first character matched, flag stays true after this block. The
-                    // early returns of later blocks then carry that value.
                     if (flag)
                     {
                         for (int k = 0; k < xsa.m_ShuangZi_NoShengMuArr.Length; k++)
@@ -352,7 +350,7 @@ namespace MELDAVEL
                                 }
                                 if (smArr[1][o] == xsa.m_ShuangZi_NoShengMuArr[k])
                                 {
-                                    return flag;
+                                    return false;
                                 }
                             }
                         }
@@ -395,7 +393,7 @@ namespace MELDAVEL
                                 }
                                 if (ymArr[1][o] == xsa.m_ShuanZi_NoYunMuArr[k])
                                 {
-                                    return flag;
+                                    return false;
                                 }
                             }
                         }
@@ -432,7 +430,7 @@ namespace MELDAVEL
                             {
                                 if (sdArr[1][o] == xsa.m_ShuanZi_NoShengDiaoArr[k])
                                 {
-                                    return flag;
+                                    return false;
                                 }
                             }
                         }
@@ -443,6 +441,7 @@ namespace MELDAVEL
             {
                 Trace.w("QiMing_XingShi.IsXingShiQiMing()-return 11错误：" + e.Message);
             }
+            flag = false;
             try
             {
                 // Applies to the first character for both one- and two-character names.
