@@ -27,12 +27,13 @@ namespace MELDAVEL.Tests
         }
 
         [Fact]
-        public void InitialAndToneRules()
+        public void InitialToneAndSimilarCharacterRules()
         {
             Assert.False(QiMing_XingShi.IsXingShiQiMing("谢", "欣"));   // 全名字声母 x
             Assert.True(QiMing_XingShi.IsXingShiQiMing("谢", "文"));
             Assert.False(QiMing_XingShi.IsXingShiQiMing("沈", "宇"));   // 首字声调 3
             Assert.True(QiMing_XingShi.IsXingShiQiMing("沈", "明"));
+            Assert.False(QiMing_XingShi.IsXingShiQiMing("李", "想"));   // 相似字: 理想 is a word
             Assert.False(QiMing_XingShi.IsXingShiQiMing("钱", "明"));   // no element
         }
 
