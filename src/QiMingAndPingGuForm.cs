@@ -386,13 +386,16 @@ namespace MELDAVEL
         void m_dataGridView_SelectionChanged(object sender, EventArgs e)
         {
         	//得到当前行index 
-            int index = -1;
+            // CurrentRow is null when the grid is empty or the selection clears; Mono raises this
+            // event as the empty grid is shown.
+            if (m_dataGridView.CurrentRow == null)
+            {
+                return;
+            }
+            int index = m_dataGridView.CurrentRow.Index;
 			
             try
             {
-                // CurrentRow is null when the grid is empty or the selection clears (Mono raises
-                // this event as the empty grid is shown); the read then lands in the catch.
-                index = m_dataGridView.CurrentRow.Index;
                 if (index > m_dataGridView.RowCount || index < 0 || Base_common.param.pq_xingMingAttrArrList == null || Base_common.param.pq_xingMingAttrArrList.Count == 0)
                 {
                     return;
