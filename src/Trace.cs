@@ -33,23 +33,36 @@ namespace MELDAVEL
                 }
                 if (log_semaphore == null)
                 {
-                    log_semaphore = new Semaphore(1, 1);
+                    Interlocked.CompareExchange(ref log_semaphore, new Semaphore(1, 1), null);
                 }
 
                 // Access is serialised, and the file is opened and closed for every line so that
-                // each entry is flushed immediately.
+                // each entry is flushed immediately. A line that fails still closes the file and
+                // releases the semaphore, so later lines are written.
                 log_semaphore.WaitOne();
-                if (File.Exists(log_path))
+                try
                 {
-                    sw = File.AppendText(log_path);
+                    if (File.Exists(log_path))
+                    {
+                        sw = File.AppendText(log_path);
+                    }
+                    else
+                    {
+                        sw = File.CreateText(log_path);
+                    }
+                    try
+                    {
+                        sw.WriteLine(System.DateTime.Now.ToString("HH:mm:ss: ") + log);
+                    }
+                    finally
+                    {
+                        sw.Close();
+                    }
                 }
-                else
+                finally
                 {
-                    sw = File.CreateText(log_path);
+                    log_semaphore.Release();
                 }
-                sw.WriteLine(System.DateTime.Now.ToString("HH:mm:ss: ") + log);
-                sw.Close();
-                log_semaphore.Release();
             }
             catch (Exception)
             {
