@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 
 using System.Xml;
 using System.Diagnostics;
@@ -164,10 +165,11 @@ namespace MELDAVEL{
          }
        }
 
-       xmlReader.Close();
        Trace.i( "Base_Zi.GenZiHashInXml()-count=" +  count   );
      }catch( Exception ex ){
        Trace.e( "Base_Zi.GenZiHashInXml()-错误:"  +  ex.Message );
+     }finally{
+       if(  xmlReader != null  ){  xmlReader.Close();  }
      }
      GC.Collect();
      Trace.i( "Base_Zi.GenZiHashInXml()-return" );
@@ -528,15 +530,15 @@ namespace MELDAVEL{
             }
             int     poolLen                           =    ziPool.Length;
             int     maxCount                          =    200;
-            // Caps each candidate string at 200 characters, or at the whole pool when it is
-            // shorter. For a pool of 150 characters, maxCount becomes 150, so the loop draws until
-            // every distinct character is taken.
-            if(  poolLen < maxCount  ){  maxCount     =    poolLen;  }
+            // Caps each candidate string at 200 characters, or at the pool's distinct characters
+            // when there are fewer. For a pool of 150 distinct characters, maxCount becomes 150, so
+            // the loop draws until every distinct character is taken.
+            int     distinctLen                       =    ziPool.Distinct().Count();
+            if(  distinctLen < maxCount  ){  maxCount =    distinctLen;  }
 
             o_firstZi                                 =    "";
             // Only characters not already taken are kept, so each pool ends up with maxCount
-            // distinct characters. If the pool repeats characters and has fewer than maxCount
-            // distinct ones, this loop never ends.
+            // distinct characters.
             while(  o_firstZi.Length < maxCount  ){
               // Index is drawn with an upper bound of poolLen, so Base_tool.random must exclude
               // its upper bound or this read runs past the pool's last character.

@@ -1,4 +1,6 @@
+using System.Collections;
 using System.Linq;
+using System.Threading;
 using MELDAVEL;
 using Xunit;
 
@@ -58,6 +60,34 @@ namespace MELDAVEL.Tests
             Assert.False(Base_Zi.ContainsSuZi("浩妹", false, null, "妹"));
             // a character of the full set that is not an ordinary naming one
             Assert.True(Base_Zi.ContainsSuZi("李", false, null, null));
+        }
+
+        [Fact]
+        public void RandomSamplesEndWhenThePoolRepeatsCharacters()
+        {
+            string nanZi = Base_Zi.m_NanZi, nanMiddleZi = Base_Zi.m_NanAndZhongJianZi;
+            Base_Zi.m_NanZi = Base_Zi.m_NanAndZhongJianZi = "浩然浩然";
+            try
+            {
+                // A boy's two-character draw samples these pools once in twenty.
+                Thread draws = new Thread(() =>
+                {
+                    string first, second;
+                    ArrayList names;
+                    for (int i = 0; i < 500; i++)
+                    {
+                        Base_Zi.GenZiByQiFaShiQiMing(2, false, out first, out second, out names);
+                    }
+                });
+                draws.IsBackground = true;
+                draws.Start();
+                Assert.True(draws.Join(20000));
+            }
+            finally
+            {
+                Base_Zi.m_NanZi = nanZi;
+                Base_Zi.m_NanAndZhongJianZi = nanMiddleZi;
+            }
         }
 
         [Fact]
