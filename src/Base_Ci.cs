@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Diagnostics;
+using System.Text.RegularExpressions;
 
 namespace MELDAVEL
 {
@@ -70,10 +71,11 @@ namespace MELDAVEL
             {
                 Trace.i("Base_Ci.IsCiInDb()-filePath=" + path);
                 string result = Base_tool.GetFileTxt(path, Encoding.UTF8);
-                // Entries are stored as base64 followed by ';'. The query is matched the same way,
-                // with Contains on the whole file text.
-                i_ci = Base_Encrypt.Encrypt_base64(i_ci) + ";";
-                if (result.Contains(i_ci))
+                // Entries are stored as base64 followed by ';', with line breaks between them. The
+                // query is matched as a whole entry, between ';' or the file's start and ';', so it
+                // does not hit the tail of a longer word.
+                i_ci = ";" + Base_Encrypt.Encrypt_base64(i_ci) + ";";
+                if ((";" + Regex.Replace(result, @"\s", "")).Contains(i_ci))
                 {
                     Trace.i("Base_Ci.IsCiInDb()-是词");
                     bRet = true;

@@ -84,7 +84,7 @@ namespace MELDAVEL
                 // moves on to the next file.
                 try
                 {
-                    System.IO.FileStream fs = new System.IO.FileStream(filePath, System.IO.FileMode.Open);
+                    System.IO.FileStream fs = new System.IO.FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     System.IO.StreamReader sr = new System.IO.StreamReader(fs, System.Text.Encoding.UTF8);
 
                     int iTemp;
@@ -113,7 +113,7 @@ namespace MELDAVEL
                             string mingDeced = Base_Encrypt.Decrypt_base64(tempMing);
                             /*非常有必要（上面）的解密代码    结束*/
 
-                            UInt64 mingOffset = Convert.ToUInt32(tempMingOffsetAndQuan);
+                            UInt64 mingOffset = Convert.ToUInt64(tempMingOffsetAndQuan);
                             // The score is taken from the last three digits of the stored number,
                             // and the number is stored as UInt64. Every lookup unboxes it as
                             // UInt64, so the boxed type must not change.
@@ -187,6 +187,8 @@ namespace MELDAVEL
                             tempMingOffsetAndQuan += tempChar;
                         }
                     }/* while ((iTemp = sr.Read()) != -1) */
+                    sr.Close();
+                    fs.Close();
                     System.GC.Collect();
                     Trace.i("Base_Ming.initMingToHashtable()-完成");
                 }
@@ -318,7 +320,7 @@ namespace MELDAVEL
 
                 Trace.i("Base_Ming.getMingXmlAttrByOffset()-filePath=" + filePath);
 
-                System.IO.FileStream fs = new System.IO.FileStream(filePath, System.IO.FileMode.Open);
+                System.IO.FileStream fs = new System.IO.FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 System.IO.StreamReader sr = new System.IO.StreamReader(fs, System.Text.Encoding.UTF8);
 
                 retAttr = new Base_MingXmlAttr();

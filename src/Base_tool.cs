@@ -42,6 +42,7 @@ namespace MELDAVEL
 		#endregion
 		
 		#region 随机数
+        private static Random ro = new Random();//默认以时间为种子
 		/// <summary>
         /// 此方法产生了一个不小于lower且小于upper的随机整数
         /// </summary>
@@ -50,11 +51,14 @@ namespace MELDAVEL
         /// <returns></returns>
         public static int random(int lower, int upper)
         {
-            // A new time-seeded Random on each call can repeat the same value when calls come
-            // within the same clock tick.
-            Random ro = new Random();//默认以时间为种子
+            // One generator serves every call, so calls within the same clock tick still differ;
+            // the lock keeps the threads that draw names from corrupting its state.
             // Next excludes upper: random(0, 5) gives 0 to 4; upper less than lower throws.
-            int iro = ro.Next(lower, upper); //上限是upper-1
+            int iro;
+            lock (ro)
+            {
+                iro = ro.Next(lower, upper); //上限是upper-1
+            }
             return iro;
         }
 		#endregion
@@ -71,8 +75,9 @@ namespace MELDAVEL
 	            Trace.i("Base_common.GetFileTxt()-filePath=" + filePath);
 	            
 	            // FileMode.Open throws when the file is missing; that and any read error are
-	            // logged and give null, so callers must check for null.
-	            System.IO.FileStream file = new System.IO.FileStream(filePath, System.IO.FileMode.Open);
+	            // logged and give null, so callers must check for null. The file is opened for
+	            // reading only, so a read-only file is read as well.
+	            System.IO.FileStream file = new System.IO.FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 	
 	            System.IO.StreamReader strRdr = new System.IO.StreamReader(file, ec);
 	

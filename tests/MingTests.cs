@@ -1,4 +1,5 @@
 using System.Collections;
+using System.IO;
 using MELDAVEL;
 using Xunit;
 
@@ -10,7 +11,12 @@ namespace MELDAVEL.Tests
         public void NameFromTheDatabaseHasWeightReasonAndAllusionExcerpt()
         {
             TestData.Load();
-            Base_MingXmlAttr attr = Base_Ming.getMingInfo("李", "海涛", false);
+            Base_MingXmlAttr attr;
+            // The name file is read while another reader holds it open.
+            using (new FileStream(Path.Combine(TestData.Dir, "dat", "m", "nan_2_goodzi.dat"), FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                attr = Base_Ming.getMingInfo("李", "海涛", false);
+            }
 
             Assert.True(attr.isNan);
             Assert.Equal(93u, attr.quan);

@@ -1,3 +1,4 @@
+using System.IO;
 using MELDAVEL;
 using Xunit;
 
@@ -65,9 +66,15 @@ namespace MELDAVEL.Tests
         public void EverydayWordIsMarked()
         {
             // The given name alone (c\2), surname + one-character name (c\2), surname + name (c\3).
-            Assert.Contains("较口语化", Assess("王", "国庆").yyx.yyxFenXi);
+            // The lists are read while another reader holds them open.
+            using (new FileStream(Path.Combine(TestData.Dir, "dat", "c", "2", "g.gger"), FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.Contains("较口语化", Assess("王", "国庆").yyx.yyxFenXi);
+            }
             Assert.Contains("较口语化", Assess("叶", "子").yyx.yyxFenXi);
             Assert.Contains("较口语化", Assess("张", "家口").yyx.yyxFenXi);
+            // 许多多 is only the end of the word 许许多多.
+            Assert.False(Assess("许", "多多").yyx.isCi);
         }
 
         [Fact]
