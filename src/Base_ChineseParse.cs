@@ -5,8 +5,8 @@ namespace MELDAVEL
 {
     /// <summary>
     /// Wraps the native segmenter in sys\chinese.dll. Each ParseWord call loads the dictionary,
-    /// opens a handle, splits the text and frees the dictionary again, so no state is kept between
-    /// calls apart from the static path and handle.
+    /// opens a handle, splits the text, closes the handle and frees the dictionary again, so no
+    /// state is kept between calls apart from the static path and handle.
     /// </summary>
     class Base_ChineseParse
     {
@@ -194,7 +194,8 @@ namespace MELDAVEL
 
                 //卸载分词字典
                 Trace.i("Base_ChineseParse.ParseWord()-卸载分词字典");
-                // The dictionary is freed whether or not the split succeeded.
+                // The handle is closed and the dictionary freed whether or not the split succeeded.
+                HLCloseSplit(hHandle);
                 HLFreeSplit();
 
             }

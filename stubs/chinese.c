@@ -90,7 +90,21 @@ static void freeWords(Split *split)
     split->cnt = 0;
 }
 
-/* Unloads the dictionary. The program never closes its split handles, so they go with it. */
+/* Closes a split handle that HLOpenSplit gave. */
+void HLCloseSplit(void *handle)
+{
+    Split **at;
+    for (at = &openSplits; *at; at = &(*at)->next)
+        if (*at == handle)
+        {
+            *at = (*at)->next;
+            freeWords(handle);
+            free(handle);
+            return;
+        }
+}
+
+/* Unloads the dictionary, and any split handle still open goes with it. */
 void HLFreeSplit(void)
 {
     int i;
