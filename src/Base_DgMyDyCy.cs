@@ -109,10 +109,11 @@ public class Base_DgMyDyCy{
 			{
 				Trace.w("Base_DgMyDyCy.getDgMyDyCyById()-return 警告：输入参数有误");
 			}
+			XmlTextReader xr = null;
 			try
             {
                 XmlDocument xd = new XmlDocument();
-                XmlTextReader xr = new XmlTextReader(xmlFilePath);
+                xr = new XmlTextReader(xmlFilePath);
                 // No external entities or DTDs are resolved while loading the data file.
                 xr.XmlResolver = null;
                 xd.Load(xr);
@@ -242,12 +243,18 @@ public class Base_DgMyDyCy{
 					}
                 }
 
-                xr.Close();
                 Trace.i("Base_DgMyDyCy.getDgMyDyCyById()-find over");
             }
             catch (System.Exception e)
             {
                 Trace.e("Base_DgMyDyCy.getDgMyDyCyById()-错误："+e.Message);
+            }
+            finally
+            {
+                if (xr != null)
+                {
+                    xr.Close();
+                }
             }
 			// Runs after the catch, so it applies to every result. One banned character anywhere
 			// discards the whole passage.

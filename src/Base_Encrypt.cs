@@ -80,6 +80,7 @@ namespace MELDAVEL
                 MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
                 Byte[] md5Byte = md5.ComputeHash(fs);
                 md5Hash = BitConverter.ToString(md5Byte);
+                fs.Close();
 
             }
             catch (Exception e)

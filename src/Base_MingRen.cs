@@ -40,11 +40,12 @@ namespace MELDAVEL
             }
             else
             {
+                XmlTextReader xReader = null;
                 try
                 {
                     Trace.i("Base_MingRen.IsRenMinInDb()-m_mrXmlPath=" + m_mrXmlPath);
                     XmlDocument xDocument = new XmlDocument();
-                    XmlTextReader xReader = new XmlTextReader(m_mrXmlPath);
+                    xReader = new XmlTextReader(m_mrXmlPath);
                     // With the resolver cleared, the file is parsed without fetching any external
                     // DTDs or entities it refers to.
                     xReader.XmlResolver = null;
@@ -71,15 +72,20 @@ namespace MELDAVEL
                         }
                         Trace.i("Base_MingRen.IsRenMinInDb()-sRet=" + sRet);
                     }
-                    // The reader is closed only on success. If an exception is thrown, it is left
-                    // to be collected.
-                    xReader.Close();
                 }
                 catch (Exception er)
                 {
                     // Errors are reported through Trace.e, and sRet keeps whatever value it had at
                     // that point.
                     Trace.e("Base_MingRen.IsRenMinInDb()-错误：" + er.Message);
+                }
+                finally
+                {
+                    // The reader is closed whether or not the lookup succeeded.
+                    if (xReader != null)
+                    {
+                        xReader.Close();
+                    }
                 }
 
                 Trace.i("Base_MingRen.IsRenMinInDb()-return");

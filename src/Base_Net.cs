@@ -172,7 +172,7 @@ namespace MELDAVEL
 
             Trace.i("Base_Net.GetNetCount_goolge()- entry i_name=" + i_name);
             o_nameCount = 0;
-            string url = "http://www.google.com.cn/search?hl=zh-CN&q=" + i_name.Trim() + "&btnG=Google+%E6%90%9C%E7%B4%A2&meta=";
+            string url = "http://www.google.com.cn/search?hl=zh-CN&q=" + System.Web.HttpUtility.UrlEncode(i_name.Trim()) + "&btnG=Google+%E6%90%9C%E7%B4%A2&meta=";
             string htmlStr = GetHtml(url,true);
             if (Base_tool.isStrEmpty(htmlStr))
             {
@@ -181,7 +181,7 @@ namespace MELDAVEL
             }
             bRet = true;
             // Uppercase 'B' is folded to 'b' so tags written as <B> match the markers below. This
-            // also changes any other 'B' in the page.
+            // also changes any other 'B' in the page, so the name in the markers is folded too.
             htmlStr = htmlStr.Replace('B', 'b');
             string[] urlIndex = new string[]
             {
@@ -190,8 +190,8 @@ namespace MELDAVEL
             };
             string[] urlStrEndFlag = new string[]
             {
-                "</b>项符合<b>"+i_name+"</b>的查询结果，以下是第",
-                "</b> 项符合<b>"+i_name+"</b>的查询结果",
+                "</b>项符合<b>"+i_name.Replace('B', 'b')+"</b>的查询结果，以下是第",
+                "</b> 项符合<b>"+i_name.Replace('B', 'b')+"</b>的查询结果",
             };
 
             for (int i = 0; i < urlIndex.Length; i++)
@@ -473,6 +473,7 @@ namespace MELDAVEL
                 webRequset.Proxy = new WebProxy();
                 webRequset.Timeout = 3000;
                 WebResponse webResp = webRequset.GetResponse();
+                webResp.Close();
                 state = true;
             }
             catch (Exception ex)

@@ -20,9 +20,9 @@ with open(os.path.join(os.path.dirname(os.path.abspath(__file__)), 'corpus.txt')
     CORPUS = f.read()
 
 # host: (query path, query key, query encoding, page encoding, result line)
-# The program encodes the Baidu and Sogou queries as GB2312 (GBK decodes that and more) and leaves
-# the Google one to its URI class, which escapes it as UTF-8. It decodes the Sogou page with
-# Encoding.Default, which follows the locale's charset, as this server's page encoding does.
+# The program encodes the Baidu and Sogou queries as GB2312 (GBK decodes that and more) and the
+# Google one as UTF-8. It decodes the Sogou page with Encoding.Default, which follows the locale's
+# charset, as this server's page encoding does.
 SITES = {
     'www.baidu.com': ('/s', 'wd', 'gbk', 'utf-8',
                       '<div class="nums">百度一下，找到相关网页约{n:,}篇，用时0.01秒</div>'),
