@@ -8,8 +8,8 @@ namespace MELDAVEL.Tests
 {
     public class TraceTests
     {
-        // rm.log in the folder turns the log on. A line that cannot be written, while another
-        // program holds the file, leaves the log working for the lines after it.
+        // rm.log in the folder turns the log on. A line that cannot be written, while another writer
+        // holds the file, leaves the log working for the lines after it.
         [Fact]
         public void LogWritesAgainAfterALineThatFailed()
         {
