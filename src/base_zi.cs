@@ -181,11 +181,12 @@ namespace MELDAVEL{
     /// </summary>
     static  void    GenZiTypeInXml(){
       Trace.i( "Base_Zi.GenZiTypeInXml()-entry. 1 开始分析基本分类" );
+      XmlTextReader xmlReader                           =    null;
       try{
     
         Trace.i( "Base_Zi.GenZiTypeInXml()-m_ziTypeXmlPath=" + m_ziTypeXmlPath );
         XmlDocument xmlDoc                              =    new XmlDocument();
-        XmlTextReader xmlReader                         =    new XmlTextReader( m_ziTypeXmlPath );
+        xmlReader                                       =    new XmlTextReader( m_ziTypeXmlPath );
         xmlReader.XmlResolver                           =    null;
         xmlDoc.Load( xmlReader );
         XmlNode rootNode                                =     xmlDoc.SelectSingleNode("/ALL");
@@ -224,10 +225,10 @@ namespace MELDAVEL{
           }
         }
         
-        xmlReader.Close();        
-  
       }catch( Exception ex ){
         Trace.e( "Base_Zi.GenZiTypeInXml()-错误:"  +  ex.Message );
+      }finally{
+        if(  xmlReader != null  ){  xmlReader.Close();  }
       }
 
       /////////////////////////////////////////////////////////////////////
@@ -246,7 +247,7 @@ namespace MELDAVEL{
         Trace.i( "Base_Zi.GenZiTypeInXml()-m_ziTypeExtXmlPath=" + m_ziTypeExtXmlPath );    
     
         XmlDocument xmlDoc                              =    new XmlDocument();
-        XmlTextReader xmlReader                         =    new XmlTextReader( m_ziTypeExtXmlPath );
+        xmlReader                                       =    new XmlTextReader( m_ziTypeExtXmlPath );
         xmlReader.XmlResolver                           =    null;
         xmlDoc.Load( xmlReader );
         // Every list is created before the load, so a parse failure leaves the lists empty rather
@@ -325,10 +326,11 @@ namespace MELDAVEL{
           }
         }
 
-        xmlReader.Close();    
       }catch( Exception ex ){
         Trace.e( "Base_Zi.GenZiTypeInXml()-错误："  +  ex.Message );
-      } 
+      }finally{
+        if(  xmlReader != null  ){  xmlReader.Close();  }
+      }
       Base_Encrypt.delFile(  m_ziTypeExtXmlPath  );
       Trace.i( "Base_Zi.GenZiTypeInXml()-return" );
     }
@@ -377,11 +379,11 @@ namespace MELDAVEL{
           // makes Add throw after retAttr is built, and the attribute is still returned.
           m_ziAttrHtSyn.Add( i_zi, retAttr );
         }
-
-        xmlReader.Close();
       }catch( Exception ex ){
         Trace.e( "Base_Zi.GetZiAttrInYisiXml()-错误："  +  ex.Message );
-      }      
+      }finally{
+        if(  xmlReader != null  ){  xmlReader.Close();  }
+      }
       Trace.i( "Base_Zi.GetZiAttrInYisiXml()-return"  );
 
       return    retAttr;
@@ -552,6 +554,7 @@ namespace MELDAVEL{
             }
           }catch( Exception ex ){
             Trace.e( "Base_Zi.GenZiByQiFaShiQiMing()-错误" + ex.Message );
+            return  bRet;
           }
         }
         bRet                                          =    true;
@@ -933,8 +936,8 @@ namespace MELDAVEL{
       foreach(   char  curZi  in    goodZi   ){
         Base_Zi_OneZiAttr   ziAttr    =       GetDB_ziAttr( curZi );
         // Keeps a good character when the first letter of its five-element use appears in
-        // baZiWuHang. A missing attribute or an empty element throws, and the catch returns only
-        // the characters gathered so far.
+        // baZiWuHang. A character with no attribute or an empty element is skipped.
+        if(  ziAttr == null  ||  Base_tool.isStrEmpty( ziAttr.m_wuHangYongTu )  ){  continue;  }
         if(    -1 != baZiWuHang.IndexOf( ziAttr.m_wuHangYongTu[0] )    ){
           sRet    +=    curZi;
         }
