@@ -62,6 +62,11 @@ namespace MELDAVEL
             {
                 this.components.Dispose();
             }
+            if (disposing)
+            {
+                if (this.img1 != null) this.img1.Dispose();
+                if (this.img2 != null) this.img2.Dispose();
+            }
             base.Dispose(disposing);
         }
 

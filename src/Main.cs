@@ -383,9 +383,9 @@ namespace MELDAVEL
 
                         param.qp_mingNoXingArrList = new System.Collections.ArrayList();
                         // Names to assess may be separated by ASCII or full-width commas, tabs or
-                        // spaces. Empty pieces left by repeated separators are skipped in the loop
-                        // below.
-                        string[] str_array = param.p_xuYaoPingGuDeMing.Split(new Char[] { ',', '，', '\t',' '});
+                        // spaces. Empty pieces left by repeated separators are dropped, so a field
+                        // of separators alone gives no piece.
+                        string[] str_array = param.p_xuYaoPingGuDeMing.Split(new Char[] { ',', '，', '\t',' '}, StringSplitOptions.RemoveEmptyEntries);
                         if (str_array.Length == 0)
                         {
                             System.Windows.Forms.MessageBox.Show("姓名没有输入！");
@@ -544,7 +544,7 @@ namespace MELDAVEL
             {
                 #region
                 // Reduplicated names: user-entered characters come first, and characters derived
-                // from the entered pinyin replace both positions.
+                // from the entered pinyin replace both positions, each paired with itself.
                 if (param.q_beDieYiQiMing)
                 {
                     #region
@@ -565,6 +565,7 @@ namespace MELDAVEL
                     {
                         Trace.i("Base_common.getAllXingMingArrList()-叠音起名 用户输入了拼音");
                         param.q_firstZiFinal = param.q_secondZiFinal = QiMing_DieYin.GetDieYinZi(param.q_dieYinPinYin, false);
+                        param.q_fisrtSecondStrictSame = true;
                     }
                     // For two characters, if only one position is fixed it is copied to the other
                     // and strict sameness is turned on. If neither is fixed, the list comes

@@ -80,7 +80,15 @@ namespace MELDAVEL
 
         private void buttonXingMingFenXi_Click(object sender, EventArgs e)
         {
-            getparamFromMainForm();
+            try
+            {
+                getparamFromMainForm();
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("出生时间请输入数字！");
+                return;
+            }
             // The report is built and its window opened only when validation passes. The window is
             // non-modal, so each successful click opens another one.
             if (Base_common.checkAndAnalyseParam())
@@ -119,8 +127,8 @@ namespace MELDAVEL
                     Base_common.param.q_notime = this.q_radioButtonNoTime.Checked;
                     Base_common.param.q_isXingLi = this.q_xingLiRadioButton.Checked;
                     // These combo boxes are editable, so text that is empty or not an integer
-                    // makes Convert.ToInt32 throw here. The date and time are read even when "no
-                    // time" is checked.
+                    // makes Convert.ToInt32 throw here, and the click handler asks for a number.
+                    // The date and time are read even when "no time" is checked.
                     Base_common.param.q_hour = Convert.ToInt32(this.comboBox_q_hour.Text);
                     Base_common.param.q_year = Convert.ToInt32(this.comboBox_q_year.Text);
                     Base_common.param.q_month = Convert.ToInt32(this.comboBox_q_month.Text);
@@ -163,7 +171,7 @@ namespace MELDAVEL
                     Base_common.param.p_notime = this.p_noTimeRadioButton.Checked;
                     Base_common.param.p_isXingLi = this.p_xingLiRadioButton.Checked;
                     // Same rule as the naming tab: non-numeric or empty text throws before
-                    // validation runs.
+                    // validation runs, and the click handler asks for a number.
                     Base_common.param.p_hour = Convert.ToInt32(this.comboBox_p_hour.Text);
                     Base_common.param.p_year = Convert.ToInt32(this.comboBox_p_year.Text);
                     Base_common.param.p_month = Convert.ToInt32(this.comboBox_p_month.Text);
@@ -179,8 +187,10 @@ namespace MELDAVEL
         private void pictureBox_ad_MouseClick(object sender, MouseEventArgs e)
         {
             Base_Net.linkLabelLinkClickedAction("http://shop.naming-tool.example");
-            AdForm ad = new AdForm(Base_common.m_currentDirectory);
-            ad.ShowDialog();
+            using (AdForm ad = new AdForm(Base_common.m_currentDirectory))
+            {
+                ad.ShowDialog();
+            }
         }
 
         private void linkLabel_ad_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -513,11 +513,14 @@ namespace MELDAVEL
                         }
                     }
                 }
-                xtr.Close();
             }
             catch (SqlException ex)
             {
                 Trace.e(ex.Errors[0].Message);
+            }
+            finally
+            {
+                xtr.Close();
             }
         }
 
@@ -2052,9 +2055,7 @@ namespace MELDAVEL
             {
                 yunXiaGe = PingGu_BaZi.YUNXIAGE.YUNXIAGE_IS_TRUE;
             }
-            // This check runs even after the one above has matched. When it fails, the else-if
-            // branches can overwrite an earlier TRUE with FALSE.
-            if (tuCount != 0 && shen_count != 0 && zi_count != 0 && chen_count != 0)
+            else if (tuCount != 0 && shen_count != 0 && zi_count != 0 && chen_count != 0)
             {
                 yunXiaGe = PingGu_BaZi.YUNXIAGE.YUNXIAGE_IS_TRUE;
             }

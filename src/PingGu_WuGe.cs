@@ -72,7 +72,7 @@ namespace MELDAVEL
 
             // Both texts are looked up by the total grid value. When an entry is missing or
             // loading fails, the strings stay null.
-            m_81Gr_jiXiong = GetDB_wg81Gr(m_ZongGe,ref m_81Gr,ref m_81Gs);
+            m_81Gr_jiXiong = GetDB_wg81Gr(m_ZongGe,ref m_81Gr,ref m_81Gs,ref m_81Gs_jiXiong);
 
             // Each matching test appends its label followed by "; ", so the order of the checks
             // below fixes the order of the text.
@@ -347,10 +347,10 @@ namespace MELDAVEL
                     WH = 4;
                     break;
                 case "阝左":
-                    WH = 5;
+                    WH = 6;
                     break;
                 case "阝右":
-                    WH = 6;
+                    WH = 5;
                     break;
             }
 
@@ -452,7 +452,7 @@ namespace MELDAVEL
                 }
                 else
                 {
-                    WaiGe = PingGu_WuGe.GetBiHuaWH(i_xing[0]) + PingGu_WuGe.GetBiHuaWH(i_ming[0]);
+                    WaiGe = PingGu_WuGe.GetBiHuaWH(i_xing[0]) + PingGu_WuGe.GetBiHuaWH(i_ming[1]);
                 }
             }
 
@@ -480,10 +480,10 @@ namespace MELDAVEL
 
         /// <summary>
         /// Reads the Gr and Gs entries named "n" plus the number from wg.gger. The returned value
-        /// comes from whichever entry was evaluated last, and an unrecognised jixiong value maps to
-        /// WUGE_JI.
+        /// is the Gr entry's verdict and o_wg81GsJiXiong the Gs entry's; an unrecognised jixiong
+        /// value maps to WUGE_JI.
         /// </summary>
-        private static WUGE_JIXIONG GetDB_wg81Gr(int i_id,ref string o_wg81Gr,ref string o_wg81Gs)
+        private static WUGE_JIXIONG GetDB_wg81Gr(int i_id,ref string o_wg81Gr,ref string o_wg81Gs,ref WUGE_JIXIONG o_wg81GsJiXiong)
         {
             WUGE_JIXIONG jixiong = WUGE_JIXIONG.WUGE_UNKNOWN;
             XmlNode currentNode=null;
@@ -532,16 +532,16 @@ namespace MELDAVEL
                     switch (currentNode.Attributes["jixiong"].Value)
                     {
                         case "吉":
-                            jixiong = WUGE_JIXIONG.WUGE_JI;
+                            o_wg81GsJiXiong = WUGE_JIXIONG.WUGE_JI;
                             break;
                         case "半吉":
-                            jixiong = WUGE_JIXIONG.WUGE_BANJI;
+                            o_wg81GsJiXiong = WUGE_JIXIONG.WUGE_BANJI;
                             break;
                         case "凶":
-                            jixiong = WUGE_JIXIONG.WUGE_XIONG;
+                            o_wg81GsJiXiong = WUGE_JIXIONG.WUGE_XIONG;
                             break;
                         default:
-                            jixiong = WUGE_JIXIONG.WUGE_JI;
+                            o_wg81GsJiXiong = WUGE_JIXIONG.WUGE_JI;
                             break;
                     }
                     currentNode = null;
@@ -556,8 +556,8 @@ namespace MELDAVEL
             {
                 Trace.e(e.Message);
             }
-            // Returns WUGE_UNKNOWN only when neither entry was found or loading failed before
-            // either was read.
+            // Returns WUGE_UNKNOWN when the Gr entry was not found or loading failed before it was
+            // read.
             return jixiong;
         }
 

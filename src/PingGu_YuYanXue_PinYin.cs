@@ -27,7 +27,7 @@ namespace MELDAVEL
         /// index into a tone by this grouping, so the order and count of these characters must not
         /// change.
         /// </summary>
-        private static string ShengDiao = "āēīōūüáéíóúǘǎěǐǒǔǚàèìòùǜ";
+        private static string ShengDiao = "āēīōūǖáéíóúǘǎěǐǒǔǚàèìòùǜ";
 
         /** 
 	* 获取声母 
@@ -64,12 +64,13 @@ namespace MELDAVEL
                         continue;
                     }
                     // A second letter h marks the two-letter initials zh, ch and sh, so "chang"
-                    // gives "ch". Every other reading takes only its first letter.
+                    // gives "ch". A reading that starts with a, e or o has no initial and leaves
+                    // its slot null. Every other reading takes only its first letter.
                     if (pinyin[i].Length > 1 && pinyin[i][1] == 'h')
                     {
                         o_shengmu[i] = pinyin[i].Substring(0, 2);
                     }
-                    else
+                    else if ("aeo".IndexOf(pinyin[i][0]) == -1)
                     {
                         o_shengmu[i] = pinyin[i].Substring(0, 1);
                     }
@@ -127,10 +128,14 @@ namespace MELDAVEL
                     Trace.i("PingGu_YuYanXue_PinYin.GetYunmu()-pinyin=" + pinyin[i]);
 
                     // Drops the initial by the same rule as GetShengmu: "zhang" gives "ang",
-                    // "pian" gives "ian".
+                    // "pian" gives "ian", and "an", with no initial, stays "an".
                     if (pinyin[i].Length > 1 && pinyin[i][1] == 'h')
                     {
                         o_yunmu[i] = pinyin[i].Substring(2);
+                    }
+                    else if ("aeo".IndexOf(pinyin[i][0]) != -1)
+                    {
+                        o_yunmu[i] = pinyin[i];
                     }
                     else
                     {
@@ -215,7 +220,8 @@ namespace MELDAVEL
                 {
                     for (int j = 0; j < pinyin2.Length; j++)
                     {
-                        // Null slots from empty readings are skipped rather than compared.
+                        // Null slots, from empty readings or readings with no initial, are
+                        // skipped rather than compared.
                         if (Base_tool.isStrEmpty(pinyin1[i])
                             || Base_tool.isStrEmpty(pinyin2[j]))
                         {

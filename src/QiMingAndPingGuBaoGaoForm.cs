@@ -184,12 +184,13 @@ namespace MELDAVEL
         }
         /// <summary>
         /// The combo box keeps its default editable style, so its text may be any typed value, not
-        /// just one of the listed items. Empty text leaves the derived chart untouched.
+        /// just one of the listed items. Empty text leaves the derived chart untouched, and with no
+        /// chart (birth time unknown) the text is not used.
         /// </summary>
         private void button_QiMing_Click(object sender, EventArgs e)
         {
             //设置八字
-            if (!Base_tool.isStrEmpty(changeBaZiXiYongShengComboBox.Text))
+            if (!Base_tool.isStrEmpty(changeBaZiXiYongShengComboBox.Text) && Base_common.param.pq_baZi != null)
             {
                 if (changeBaZiXiYongShengComboBox.Text.Equals("八字平衡"))
                 {

@@ -85,6 +85,9 @@ namespace MELDAVEL
 			Base_common.param.pq_xingMingCurrentAttr = null;
 	
 			m_state = ThreadState.Unstarted;
+			// The window handle is made before the worker starts, so its BeginInvoke has a
+			// window to post to even before the form is shown.
+			CreateHandle();
 			m_threadRunCmd = new Thread(new ThreadStart(RunAndShowCommand));
 			m_threadRunCmd.Priority = ThreadPriority.AboveNormal;
 			// A thread just created is never alive, so this branch always runs and the worker

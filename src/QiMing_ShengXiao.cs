@@ -224,6 +224,7 @@ namespace MELDAVEL
                 Trace.w("QiMing_ShengXiao.IsShengXiaoName()-return 警告：输入的生肖有误");
                 return bRet;
             }
+            i_shengXiao = i_shengXiao.Trim();
 
             //先从默认的里找
             try
@@ -383,12 +384,13 @@ namespace MELDAVEL
             }
             else
             {
+                XmlTextReader xtrBuf = null;
                 try
                 {
 
                     Trace.i("QiMing_ShengXiao.GetAttrFromShengXiaoXmlFile()-m_shengXiaoXmlPath=" + m_shengXiaoXmlPath);
                     XmlDocument xmlDocOut = new XmlDocument();
-                    XmlTextReader xtrBuf = new XmlTextReader(m_shengXiaoXmlPath);
+                    xtrBuf = new XmlTextReader(m_shengXiaoXmlPath);
                     // With a null resolver, external references in the file are not resolved.
                     xtrBuf.XmlResolver = null;
                     xmlDocOut.Load(xtrBuf);
@@ -407,13 +409,14 @@ namespace MELDAVEL
                         m_shengXiaoAttrHtSyn.Add(i_shengXiao[0], bufAttr);
                         Trace.i("QiMing_ShengXiao.GetAttrFromShengXiaoXmlFile()-找到生肖："+i_shengXiao[0]);
                     }
-
-                    xtrBuf.Close();
-
                 }
                 catch (Exception e)
                 {
                     Trace.e("QiMing_ShengXiao.GetAttrFromShengXiaoXmlFile()-错误：" + e.Message);
+                }
+                finally
+                {
+                    if (xtrBuf != null) xtrBuf.Close();
                 }
             }
             return bufAttr;

@@ -80,10 +80,11 @@ namespace MELDAVEL
 				xingShi = (RM_XINGSHI_ATTR)m_xingAttrHtSyn[i_xing];
 			}
 			else {
+				System.Xml.XmlTextReader xr = null;
 				try
 				{
 					System.Xml.XmlDocument xd = new System.Xml.XmlDocument();
-					System.Xml.XmlTextReader xr = new System.Xml.XmlTextReader(QiMing_XingShi.m_xingShiXmlPath);
+					xr = new System.Xml.XmlTextReader(QiMing_XingShi.m_xingShiXmlPath);
 					xr.XmlResolver = null;
 					xd.Load(xr);
 					// The surname is used directly as the element name in the XPath.
@@ -165,11 +166,14 @@ namespace MELDAVEL
 						m_xingAttrHtSyn.Add(i_xing,xingShi);
 						
 					}
-					xr.Close();
 				}
 				catch (System.Exception e)
 				{
 					Trace.e("QiMing_XingShi.getXingShiQiMingInfo()-错误：" + e.Message);
+				}
+				finally
+				{
+					if (xr != null) xr.Close();
 				}
 			}
             Trace.i("QiMing_XingShi.getXingShiQiMingInfo()-return");

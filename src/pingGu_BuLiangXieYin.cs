@@ -64,13 +64,15 @@ namespace MELDAVEL
                     XmlElement el = (XmlElement)nd;
                     sRet = el.GetAttribute("xieyin");
                 }
-
-                //关闭打开的XML句柄
-                t_xmlTextReader.Close();
             }
             catch (Exception e)
             {
                 Trace.e("pingGu_BuLiangXieYin.IsBuLiangXieYinInDb()-错误：" + e.Message);
+            }
+            finally
+            {
+                //关闭打开的XML句柄
+                if (t_xmlTextReader != null) t_xmlTextReader.Close();
             }
 
             //解密

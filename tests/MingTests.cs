@@ -48,5 +48,21 @@ namespace MELDAVEL.Tests
             Assert.Equal(goodCount - 2, param.q_xingMingGoodArrList.Count);
             Assert.Equal(2, param.qp_mingNoXingArrList.Count);
         }
+
+        [Fact]
+        public void ReduplicationByPinyinPairsEachCharacterWithItself()
+        {
+            TestData.Load();
+            Base_param param = new Base_param { q_xingshi = "李", q_mingNoXingShiLen = 2, q_beDieYiQiMing = true, q_dieYinPinYin = "jia" };
+            Base_common.param = param;
+
+            Base_common.getAllXingMingArrList(ref param);
+
+            Assert.NotEmpty(param.qp_mingNoXingArrList);
+            foreach (string ming in param.qp_mingNoXingArrList)
+            {
+                Assert.Equal(ming[0], ming[1]);
+            }
+        }
     }
 }

@@ -36,8 +36,31 @@ namespace MELDAVEL.Tests
             string jiXiong = wuGe.m_81Gr_jiXiong == WUGE_JIXIONG.WUGE_XIONG ? "凶"
                 : wuGe.m_81Gr_jiXiong == WUGE_JIXIONG.WUGE_BANJI ? "半吉" : "吉";
             Assert.Contains("（" + jiXiong + "）", wuGe.m_81Gr);
+            // The Gs entry has its own verdict; for 27 (司马文明) both entries say 凶.
+            Assert.Equal(WUGE_JIXIONG.WUGE_XIONG, new PingGu_WuGe("司马", "文明", false).m_81Gs_jiXiong);
             Assert.Contains("五格(与八字不同)：" + wuGe.m_81Gr + wuGe.m_81Gs,
                 Base_common.GetXingMingCommonInfo(attr));
+        }
+
+        [Fact]
+        public void WuGeStrokesAndOuterGrid()
+        {
+            // The file counts 阝 as 2 strokes: on the left it stands for 阜 (8), on the right for 邑 (7).
+            Assert.Equal(Base_Zi.GetKangXiBiHua('陈') + 6 + 4, new PingGu_WuGe("陈", "文", false).m_ZongGe);
+            Assert.Equal(Base_Zi.GetKangXiBiHua('郭') + 5 + 4, new PingGu_WuGe("郭", "文", false).m_ZongGe);
+            // A two-character surname's outer grid takes the last character of a two-character name.
+            Assert.Equal(Base_Zi.GetKangXiBiHua('司') + Base_Zi.GetKangXiBiHua('明'), new PingGu_WuGe("司马", "文明", false).m_WaiGe);
+        }
+
+        [Fact]
+        public void ReadingWithNoInitialKeepsItsWholeFinal()
+        {
+            // 安 an and 昂 ang have no initial; their finals share a rhyme class.
+            string[] yunmu;
+            PingGu_YuYanXue_PinYin.GetYunmu('安', out yunmu);
+            Assert.Equal("an", yunmu[0]);
+            Assert.False(PingGu_YuYanXue_PinYin.IsShengmuSame('安', '昂'));
+            Assert.Equal(3, PingGu_YuYanXue_PinYin.IsPinYinXiangSi('安', '昂'));
         }
 
         [Fact]
