@@ -1,8 +1,8 @@
 namespace MELDAVEL
 {
     /// <summary>
-    /// Carries one naming request and its results between the steps of a run. The q_ fields hold
-    /// input and the p_ fields hold output, as marked below.
+    /// The rest of Base_param, which carries one naming request and its results between the steps
+    /// of a run; its input and output fields stand in Main.cs.
     /// </summary>
     partial class Base_param
     {
