@@ -134,7 +134,7 @@ namespace MELDAVEL
         /// </summary>
         public string getShiZhu(int hour, string riZhu)
         {
-            int zhi = ((hour + 1) / 2) % 12;
+            int zhi = m_diZhi.IndexOf(getShiChen(hour));
             int gan = (m_tianGan.IndexOf(riZhu[0]) % 5 * 2 + zhi) % 10;
             return "" + m_tianGan[gan] + m_diZhi[zhi];
         }
