@@ -75,100 +75,102 @@ namespace MELDAVEL
             // Encoding.Default bytes. Columns line up only where the two give the same byte
             // counts.
             StreamWriter sw = new StreamWriter(fs, Encoding.GetEncoding("GB2312"));
-
-            // Each header's byte length, including the four-space separator, is the fixed width of
-            // its column. Row values are written in this same order, indexed by i.
-            string[] title_str = { "姓名" +split, "评分" +split, "性别" +split, "使用频率" +split, "语言学评价" +split, "符合八字" +split, "拼音" +split };
-            int[] title_len = new int[title_str.Length];
-            for (i = 0; i < title_len.Length; i++)
+            try
             {
-                title_len[i] = Encoding.Default.GetBytes(title_str[i]).Length;
-                sw.Write(title_str[i]);
-            }
-            sw.WriteLine();
 
-            for (int index = 0; index < Base_common.param.pq_xingMingAttrArrList.Count; index++)
-            {
-                Base_param_OneXingMingAttr oneXingMingAttr = (Base_param_OneXingMingAttr)Base_common.param.pq_xingMingAttrArrList[index];
-                // i restarts at 0 for every row and advances once per padded column. Adding or
-                // reordering a column needs matching changes here and in title_str.
-                i = 0;
-                string str = oneXingMingAttr.xing + oneXingMingAttr.ming;
-                sw.Write(str);
-                sw.Write(getEmptyStr(title_len[i], str));
-                i++;
-                sw.Write(oneXingMingAttr.nameOrderpriority);
-                sw.Write(getEmptyStr(title_len[i], oneXingMingAttr.nameOrderpriority.ToString()));
-                i++;
-                string ss=null;
-                if (oneXingMingAttr.xingBie == NAN_NV_TYPE.NAN_TYPE)
+                // Each header's byte length, including the four-space separator, is the fixed width of
+                // its column. Row values are written in this same order, indexed by i.
+                string[] title_str = { "姓名" +split, "评分" +split, "性别" +split, "使用频率" +split, "语言学评价" +split, "符合八字" +split, "拼音" +split };
+                int[] title_len = new int[title_str.Length];
+                for (i = 0; i < title_len.Length; i++)
                 {
-                    ss = "男";
+                    title_len[i] = Encoding.Default.GetBytes(title_str[i]).Length;
+                    sw.Write(title_str[i]);
                 }
-                else if (oneXingMingAttr.xingBie == NAN_NV_TYPE.NV_TYPE)
-                {
-                    ss = "女";
-                }
-                else
-                {
-                    ss = "中性";
-                }
-                sw.Write(ss);
-                sw.Write(getEmptyStr(title_len[i], ss));
-                i++;
-
-                sw.Write(oneXingMingAttr.netCountLevel);
-                sw.Write(getEmptyStr(title_len[i], oneXingMingAttr.netCountLevel));
-                i++;
-                sw.Write(oneXingMingAttr.yyx.yyxValueLevel);
-                sw.Write(getEmptyStr(title_len[i], oneXingMingAttr.yyx.yyxValueLevel));
-                i++;
-
-                // A backslash is written when there is no birth-chart data, so the column still
-                // exists and the pinyin stays in place.
-                string query = "\\";
-                if (oneXingMingAttr.oneXingMingBaZi != null)
-                {
-                    query = Base_tool.GetYesOrNo(oneXingMingAttr.oneXingMingBaZi.m_isBaZiQiMing);
-                    sw.Write(query);
-                    sw.Write(getEmptyStr(title_len[i], query));
-                    i++;
-                }
-                else
-                {
-                    sw.Write(query);
-                    sw.Write(getEmptyStr(title_len[i], query));
-                    i++;
-                }
-                string pinyin = oneXingMingAttr.yyx.pinyin1;
-                if (!Base_tool.isStrEmpty(oneXingMingAttr.yyx.pinyin2))
-                {
-                    pinyin += " " + oneXingMingAttr.yyx.pinyin2;
-                }
-                // Pinyin is the last column and is not padded. The second syllable is added only
-                // when present.
-                sw.Write(pinyin);
                 sw.WriteLine();
-            }
-            // The second pass writes the per-name detail blocks after the whole table. The history
-            // section is omitted when it is empty.
-            for (int index = 0; index < Base_common.param.pq_xingMingAttrArrList.Count; index++)
-            {
-                Base_param_OneXingMingAttr oneXingMingAttr = (Base_param_OneXingMingAttr)Base_common.param.pq_xingMingAttrArrList[index];
-                sw.WriteLine( "\r\n--------");
-                string str = oneXingMingAttr.xing + oneXingMingAttr.ming;
-                sw.WriteLine(str);
-                sw.WriteLine("名字语言学评价：");
-                sw.WriteLine(Base_common.GetXingMingCommonInfo(oneXingMingAttr));
 
-                string historyStr = Base_common.GetXingMingHistoryOrDianGu(oneXingMingAttr);
-                if (!Base_tool.isStrEmpty(historyStr))
+                for (int index = 0; index < Base_common.param.pq_xingMingAttrArrList.Count; index++)
                 {
-                    sw.WriteLine("名言典故及名字历史：");
-                    sw.WriteLine(historyStr);
+                    Base_param_OneXingMingAttr oneXingMingAttr = (Base_param_OneXingMingAttr)Base_common.param.pq_xingMingAttrArrList[index];
+                    // i restarts at 0 for every row and advances once per padded column. Adding or
+                    // reordering a column needs matching changes here and in title_str.
+                    i = 0;
+                    string str = oneXingMingAttr.xing + oneXingMingAttr.ming;
+                    sw.Write(str);
+                    sw.Write(getEmptyStr(title_len[i], str));
+                    i++;
+                    sw.Write(oneXingMingAttr.nameOrderpriority);
+                    sw.Write(getEmptyStr(title_len[i], oneXingMingAttr.nameOrderpriority.ToString()));
+                    i++;
+                    string ss=null;
+                    if (oneXingMingAttr.xingBie == NAN_NV_TYPE.NAN_TYPE)
+                    {
+                        ss = "男";
+                    }
+                    else if (oneXingMingAttr.xingBie == NAN_NV_TYPE.NV_TYPE)
+                    {
+                        ss = "女";
+                    }
+                    else
+                    {
+                        ss = "中性";
+                    }
+                    sw.Write(ss);
+                    sw.Write(getEmptyStr(title_len[i], ss));
+                    i++;
+
+                    sw.Write(oneXingMingAttr.netCountLevel);
+                    sw.Write(getEmptyStr(title_len[i], oneXingMingAttr.netCountLevel));
+                    i++;
+                    sw.Write(oneXingMingAttr.yyx.yyxValueLevel);
+                    sw.Write(getEmptyStr(title_len[i], oneXingMingAttr.yyx.yyxValueLevel));
+                    i++;
+
+                    // A backslash is written when there is no birth-chart data, so the column still
+                    // exists and the pinyin stays in place.
+                    string query = "\\";
+                    if (oneXingMingAttr.oneXingMingBaZi != null)
+                    {
+                        query = Base_tool.GetYesOrNo(oneXingMingAttr.oneXingMingBaZi.m_isBaZiQiMing);
+                        sw.Write(query);
+                        sw.Write(getEmptyStr(title_len[i], query));
+                        i++;
+                    }
+                    else
+                    {
+                        sw.Write(query);
+                        sw.Write(getEmptyStr(title_len[i], query));
+                        i++;
+                    }
+                    string pinyin = oneXingMingAttr.yyx.pinyin1;
+                    if (!Base_tool.isStrEmpty(oneXingMingAttr.yyx.pinyin2))
+                    {
+                        pinyin += " " + oneXingMingAttr.yyx.pinyin2;
+                    }
+                    // Pinyin is the last column and is not padded. The second syllable is added only
+                    // when present.
+                    sw.Write(pinyin);
+                    sw.WriteLine();
                 }
-            }
-            sw.WriteLine("《起名测名参考软件V3.1》是一款免费起名软件，主要考虑名字语言学（音形义）*八字*重名率*五格，参考“流行起名方法”及“姓氏起名方法”设计的一款软件。\r\n" +
+                // The second pass writes the per-name detail blocks after the whole table. The history
+                // section is omitted when it is empty.
+                for (int index = 0; index < Base_common.param.pq_xingMingAttrArrList.Count; index++)
+                {
+                    Base_param_OneXingMingAttr oneXingMingAttr = (Base_param_OneXingMingAttr)Base_common.param.pq_xingMingAttrArrList[index];
+                    sw.WriteLine( "\r\n--------");
+                    string str = oneXingMingAttr.xing + oneXingMingAttr.ming;
+                    sw.WriteLine(str);
+                    sw.WriteLine("名字语言学评价：");
+                    sw.WriteLine(Base_common.GetXingMingCommonInfo(oneXingMingAttr));
+
+                    string historyStr = Base_common.GetXingMingHistoryOrDianGu(oneXingMingAttr);
+                    if (!Base_tool.isStrEmpty(historyStr))
+                    {
+                        sw.WriteLine("名言典故及名字历史：");
+                        sw.WriteLine(historyStr);
+                    }
+                }
+                sw.WriteLine("《起名测名参考软件V3.1》是一款免费起名软件，主要考虑名字语言学（音形义）*八字*重名率*五格，参考“流行起名方法”及“姓氏起名方法”设计的一款软件。\r\n" +
 "特色包括：\r\n"+
 "1) 严格根据名字语言学及重名率评分。\r\n" +
 "2) 根据正宗子平八字分析八字。\r\n" +
@@ -177,12 +179,17 @@ namespace MELDAVEL
 "5) 强大的语义识别能力，可以辨别男女及自动学习。\r\n" +
 "6) 免安装绿色，解压后即可使用，无毒无插件。\r\n" +
 "7) 根据流行起名的要求，请用户确保保持本软件为最新版本，现在版本为v3.1, 2012年8月10日发布");
-            sw.WriteLine("官方下载网址：　http://namesoft.example/soft_show.asp?id=17");
-            sw.WriteLine("官网网址： http://namesoft.example");
-            // The writer is closed before Process.Start so the buffered text is flushed and the
-            // file is released before another program opens it.
-            sw.Close();
-            fs.Close();
+                sw.WriteLine("官方下载网址：　http://namesoft.example/soft_show.asp?id=17");
+                sw.WriteLine("官网网址： http://namesoft.example");
+            }
+            finally
+            {
+                // The writer is closed before Process.Start, and also when a row fails to write,
+                // so the buffered text is flushed and the file is released before another program
+                // opens it or the next save writes it.
+                sw.Close();
+                fs.Close();
+            }
             Open(fileName);
         }
         /// <summary>
